@@ -1,0 +1,120 @@
+using System;
+
+using System.Windows.Forms;
+using WelviRa.Properties;
+using System.ComponentModel;
+
+namespace WelviRa
+{
+    class Task
+    {
+        private string _type;
+        private string _description;
+        private string _url;
+        private DateTime _dateAdded;
+        private DateTime _datelastOpened;
+        private int _taskID;
+        private bool _isChecked;
+        private Settings _tasks;
+        private static string HTTP_HEADER = "http://";
+        private static string HTTPS_HEADER = "https://";
+        
+        public Task(string task)
+        {            
+            string[] stringSeparators = new string[] {"|||"};
+
+            // Fields are, in order: ID, type, description, link, date added, done flag, date last
+            // opened. Empty fields are dropped, so a blank field shifts the later ones left, and
+            // fewer than seven fields throws.
+            string[] result = task.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+
+            _type = result[1];
+            _description = result[2];
+            _url = result[3];
+            // Dates are parsed in the current culture, matching the default format they are
+            // written with.
+            _dateAdded = Convert.ToDateTime(result[4]);
+            _datelastOpened = Convert.ToDateTime(result[6]);
+            _taskID = Convert.ToInt32(result[0]);
+            _isChecked = Convert.ToBoolean(result[5]);
+        }
+
+        public Task(string type, string description, string url, DateTime dateAdded, DateTime datelastOpened, int taskID, bool isChecked)
+        {
+
+            _type = type;
+            _description = description;
+            _url = url;
+            _dateAdded = dateAdded;
+            _datelastOpened = datelastOpened;
+            _taskID = taskID;
+            _isChecked = isChecked;
+        }
+
+        #region Class Propoerties
+
+        public int TaskID
+        {
+            set { _taskID = value; }
+            get { return _taskID; }
+        }
+
+        public string Type
+        {
+            set { _type = value; }
+            get { return _type; }
+        }
+
+        public string Description
+        {
+            set { _description = value; }
+            get { return _description; }
+        }
+
+        public string URL
+        {
+            set { _url = value; }
+            get { return _url; }
+        }
+
+        public DateTime DateAdded
+        {
+            set { _dateAdded = value; }
+            get { return _dateAdded; }
+        }
+
+        public DateTime DateLastOpened
+        {
+            set { _datelastOpened = value; }
+            get { return _datelastOpened; }
+        }
+
+        public bool IsChecked
+        {
+            set { _isChecked = value; }
+            get { return _isChecked; }
+        }
+
+        #endregion
+       
+
+        public void SaveTask(int _taskIndex)
+        {
+            Settings.Default.savedData[_taskIndex] = _taskID + "|||" + _type + "|||" + _description + "|||" + 
+                HTTP_HEADER + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + DateTime.Now
+                + "|||" + _isChecked + "|||" + _datelastOpened;
+            Settings.Default.Save();
+        }
+
+        public void AddTask()
+        {
+
+            // Same field layout as SaveTask, but appended as a new entry.
+            Settings.Default.savedData.Add(_taskID + "|||" + _type + "|||" + _description + "|||" + HTTP_HEADER + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + DateTime.Now
+                + "|||" + _isChecked + "|||" + _datelastOpened);
+
+            Settings.Default.Save();
+        }
+
+    }
+}
