@@ -24,9 +24,8 @@ namespace WelviRa
             string[] stringSeparators = new string[] {"|||"};
 
             // Fields are, in order: ID, type, description, link, date added, done flag, date last
-            // opened. Empty fields are dropped, so a blank field shifts the later ones left, and
-            // fewer than seven fields throws.
-            string[] result = task.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+            // opened. A blank field stays in its place.
+            string[] result = task.Split(stringSeparators, StringSplitOptions.None);
 
             _type = result[1];
             _description = result[2];
@@ -101,7 +100,7 @@ namespace WelviRa
         public void SaveTask(int _taskIndex)
         {
             Settings.Default.savedData[_taskIndex] = _taskID + "|||" + _type + "|||" + _description + "|||" + 
-                HTTP_HEADER + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + DateTime.Now
+                HTTP_HEADER + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + _dateAdded
                 + "|||" + _isChecked + "|||" + _datelastOpened;
             Settings.Default.Save();
         }
