@@ -49,8 +49,9 @@ public class TaskTests
         Task task = new Task(line);
         task.IsChecked = true;
         task.SaveTask(1);
-        Assert.True(Reloaded(1).IsChecked);
-        Assert.Equal(added, Reloaded(1).DateAdded);
+        Task saved = Reloaded(1);
+        Assert.True(saved.IsChecked);
+        Assert.Equal(added, saved.DateAdded);
         Assert.Equal(line, Settings.Default.savedData[0]);
     }
 }
