@@ -100,7 +100,7 @@ namespace WelviRa
         public void SaveTask(int _taskIndex)
         {
             Settings.Default.savedData[_taskIndex] = _taskID + "|||" + _type + "|||" + _description + "|||" + 
-                HTTP_HEADER + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + _dateAdded
+                (this._url.StartsWith(HTTPS_HEADER) ? HTTPS_HEADER : HTTP_HEADER) + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + _dateAdded
                 + "|||" + _isChecked + "|||" + _datelastOpened;
             Settings.Default.Save();
         }
@@ -109,7 +109,7 @@ namespace WelviRa
         {
 
             // Same field layout as SaveTask, but appended as a new entry.
-            Settings.Default.savedData.Add(_taskID + "|||" + _type + "|||" + _description + "|||" + HTTP_HEADER + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + DateTime.Now
+            Settings.Default.savedData.Add(_taskID + "|||" + _type + "|||" + _description + "|||" + (this._url.StartsWith(HTTPS_HEADER) ? HTTPS_HEADER : HTTP_HEADER) + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + DateTime.Now
                 + "|||" + _isChecked + "|||" + _datelastOpened);
 
             Settings.Default.Save();

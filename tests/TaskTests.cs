@@ -23,10 +23,10 @@ public class TaskTests
     }
 
     [Fact]
-    public void AddKeepsTheTaskWithAnHttpLink()
+    public void AddKeepsTheTaskWithItsSecureLink()
     {
         new Task("work", "write", "https://a.org", DateTime.Now, DateTime.Now, 0, false).AddTask();
-        Assert.Equal("http://a.org", Reloaded(0).URL);
+        Assert.Equal("https://a.org", Reloaded(0).URL);
     }
 
     [Fact]
@@ -43,7 +43,7 @@ public class TaskTests
     public void SaveInPlaceKeepsOtherLinesAndTheDateAdded()
     {
         DateTime added = new DateTime(2020, 1, 2);
-        string line = "1|||work|||write|||http://a.org|||" + added + "|||False|||" + added;
+        string line = "1|||work|||write|||https://a.org|||" + added + "|||False|||" + added;
         Settings.Default.savedData.Add(line);
         Settings.Default.savedData.Add(line);
         Task task = new Task(line);
@@ -52,6 +52,7 @@ public class TaskTests
         Task saved = Reloaded(1);
         Assert.True(saved.IsChecked);
         Assert.Equal(added, saved.DateAdded);
+        Assert.Equal("https://a.org", saved.URL);
         Assert.Equal(line, Settings.Default.savedData[0]);
     }
 }
