@@ -97,9 +97,9 @@ namespace WelviRa
         #endregion
        
 
-        public void SaveTask(int _taskIndex)
+        public void SaveTask(int taskIndex)
         {
-            Settings.Default.savedData[_taskIndex] = _taskID + "|||" + _type + "|||" + _description + "|||" + 
+            Settings.Default.savedData[taskIndex] = _taskID + "|||" + _type + "|||" + _description + "|||" + 
                 (this._url.StartsWith(HTTPS_HEADER) ? HTTPS_HEADER : HTTP_HEADER) + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + _dateAdded
                 + "|||" + _isChecked + "|||" + _datelastOpened;
             Settings.Default.Save();
