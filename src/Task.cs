@@ -12,7 +12,7 @@ namespace WelviRa
         private string _description;
         private string _url;
         private DateTime _dateAdded;
-        private DateTime _datelastOpened;
+        private DateTime _dateLastOpened;
         private int _taskID;
         private bool _isChecked;
         private Settings _tasks;
@@ -33,19 +33,19 @@ namespace WelviRa
             // Dates are parsed in the current culture, matching the default format they are
             // written with.
             _dateAdded = Convert.ToDateTime(result[4]);
-            _datelastOpened = Convert.ToDateTime(result[6]);
+            _dateLastOpened = Convert.ToDateTime(result[6]);
             _taskID = Convert.ToInt32(result[0]);
             _isChecked = Convert.ToBoolean(result[5]);
         }
 
-        public Task(string type, string description, string url, DateTime dateAdded, DateTime datelastOpened, int taskID, bool isChecked)
+        public Task(string type, string description, string url, DateTime dateAdded, DateTime dateLastOpened, int taskID, bool isChecked)
         {
 
             _type = type;
             _description = description;
             _url = url;
             _dateAdded = dateAdded;
-            _datelastOpened = datelastOpened;
+            _dateLastOpened = dateLastOpened;
             _taskID = taskID;
             _isChecked = isChecked;
         }
@@ -84,8 +84,8 @@ namespace WelviRa
 
         public DateTime DateLastOpened
         {
-            set { _datelastOpened = value; }
-            get { return _datelastOpened; }
+            set { _dateLastOpened = value; }
+            get { return _dateLastOpened; }
         }
 
         public bool IsChecked
@@ -101,7 +101,7 @@ namespace WelviRa
         {
             Settings.Default.savedData[taskIndex] = _taskID + "|||" + _type + "|||" + _description + "|||" + 
                 (this._url.StartsWith(HTTPS_HEADER) ? HTTPS_HEADER : HTTP_HEADER) + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + _dateAdded
-                + "|||" + _isChecked + "|||" + _datelastOpened;
+                + "|||" + _isChecked + "|||" + _dateLastOpened;
             Settings.Default.Save();
         }
 
@@ -110,7 +110,7 @@ namespace WelviRa
 
             // Same field layout as SaveTask, but appended as a new entry.
             Settings.Default.savedData.Add(_taskID + "|||" + _type + "|||" + _description + "|||" + (this._url.StartsWith(HTTPS_HEADER) ? HTTPS_HEADER : HTTP_HEADER) + this._url.Replace(HTTP_HEADER, "").Replace(HTTPS_HEADER, "") + "|||" + DateTime.Now
-                + "|||" + _isChecked + "|||" + _datelastOpened);
+                + "|||" + _isChecked + "|||" + _dateLastOpened);
 
             Settings.Default.Save();
         }
