@@ -50,7 +50,7 @@ namespace WelviRa
             _isChecked = isChecked;
         }
 
-        #region Class Propoerties
+        #region Class Properties
 
         public int TaskID
         {
